@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using Sysato.GraphQLServer;
+using Microsoft.EntityFrameworkCore;
+using Moonlit.DependencyInjection;
+
+namespace Sysato.Module.Wechat.GraphQL;
+
+/// <summary>
+/// Wechat模块使用的IGqlQueryProvider
+/// </summary>
+public class WechatGplQueryProvider: IWechatGplQueryProvider, IScopedDependency
+{
+    private readonly IDbContextFactory<WechatAppDbContextReadonly> _dbContextFactory;
+    private readonly WechatAppDbContextReadonly _dbContextReadonly;
+    
+    /// <inheritdoc />
+    public WechatGplQueryProvider(
+        IDbContextFactory<WechatAppDbContextReadonly> dbContextFactory,
+        WechatAppDbContextReadonly dbContextReadonly
+        )
+    {
+        _dbContextFactory = dbContextFactory;
+        _dbContextReadonly = dbContextReadonly;
+    }
+
+    /// <inheritdoc />
+    public IQueryable<TEntity> GetQuery<TEntity>() where TEntity : class
+    {
+        return _dbContextReadonly.Set<TEntity>().AsQueryable().AsNoTracking();
+    }
+
+    /// <inheritdoc />
+    public IList<TEntity> GetLoaderQuery<TEntity>(Func<IQueryable<TEntity>, IList<TEntity>> fn)
+        where TEntity : class
+    {
+        var q = _dbContextFactory.CreateDbContext().Set<TEntity>().AsQueryable().AsNoTracking();
+        return fn(q);
+    }
+    
+    
+}
