@@ -24,9 +24,8 @@ public class GqlDynamicFetchFilter<T>
     {
         foreach (var entry in entries)
         {
-            var current = queryable;
-            queryable = _filters.Select(f => f.DoFilter(current, entry)).FirstOrDefault(q => q != null)
-                        ?? FilterByProperty(current, entry);
+            queryable = _filters.Select(f => f.DoFilter(queryable, entry)).FirstOrDefault(q => q != null)
+                        ?? FilterByProperty(queryable, entry);
         }
 
         return queryable;
