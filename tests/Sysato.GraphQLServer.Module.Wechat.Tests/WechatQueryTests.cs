@@ -1,4 +1,7 @@
 using System.Text.Json;
+using Microsoft.Extensions.DependencyInjection;
+using Sysato.Module.Wechat.GraphQL;
+using Sysato.Module.Wechat.GraphQL.Domain;
 using Xunit;
 
 namespace Sysato.GraphQLServer.Module.Wechat.Tests;
@@ -76,5 +79,17 @@ public class WechatQueryTests : IClassFixture<WechatServerFixture>
         Assert.Equal("BannerForm", widgets[0].GetProperty("wxWidget").GetProperty("formName").GetString());
         Assert.Equal("BannerForm", widgets[1].GetProperty("wxWidget").GetProperty("formName").GetString());
         Assert.Equal(JsonValueKind.Null, widgets[2].GetProperty("wxWidget").ValueKind);
+    }
+
+    [Fact]
+    public void LoaderQueryReleasesItsContext()
+    {
+        using var scope = _server.Services.CreateScope();
+        IQueryable<WxApp>? used = null;
+        var apps = scope.ServiceProvider.GetRequiredService<IWechatGplQueryProvider>()
+            .GetLoaderQuery<WxApp>(q => (used = q).ToList());
+
+        Assert.Equal(2, apps.Count);
+        Assert.Throws<ObjectDisposedException>(() => used!.ToList());
     }
 }

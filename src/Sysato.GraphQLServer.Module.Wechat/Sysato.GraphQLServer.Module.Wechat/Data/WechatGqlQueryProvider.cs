@@ -35,7 +35,8 @@ public class WechatGplQueryProvider: IWechatGplQueryProvider, IScopedDependency
     public IList<TEntity> GetLoaderQuery<TEntity>(Func<IQueryable<TEntity>, IList<TEntity>> fn)
         where TEntity : class
     {
-        var q = _dbContextFactory.CreateDbContext().Set<TEntity>().AsQueryable().AsNoTracking();
+        using var dbContext = _dbContextFactory.CreateDbContext();
+        var q = dbContext.Set<TEntity>().AsQueryable().AsNoTracking();
         return fn(q);
     }
     
