@@ -13,7 +13,7 @@ var builder = WebApplication.CreateBuilder(args);
 
 builder.Services.AddDbContextFactory<WechatAppDbContextReadonly>(options =>
     options.UseNpgsql(builder.Configuration.GetConnectionString("Default")));
-builder.Services.AddScoped<IWechatGplQueryProvider, WechatGplQueryProvider>();
+builder.Services.AddScoped<IWechatGqlQueryProvider, WechatGqlQueryProvider>();
 builder.Services.AddScoped<IGqlDynamicFetchFilter<WxApp>, WxAppFetchFilter>();
 builder.Services.AddScoped<IGqlDynamicFetchFilter<WxPage>, WxPageFetchFilter>();
 builder.Services.AddScoped<IGqlDynamicFetchFilter<WxPageWidget>, WxPageWidgetFetchFilter>();

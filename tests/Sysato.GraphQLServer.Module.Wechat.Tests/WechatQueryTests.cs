@@ -86,7 +86,7 @@ public class WechatQueryTests : IClassFixture<WechatServerFixture>
     {
         using var scope = _server.Services.CreateScope();
         IQueryable<WxApp>? used = null;
-        var apps = scope.ServiceProvider.GetRequiredService<IWechatGplQueryProvider>()
+        var apps = scope.ServiceProvider.GetRequiredService<IWechatGqlQueryProvider>()
             .GetLoaderQuery<WxApp>(q => (used = q).ToList());
 
         Assert.Equal(2, apps.Count);

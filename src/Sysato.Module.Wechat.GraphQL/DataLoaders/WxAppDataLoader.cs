@@ -5,10 +5,10 @@ namespace Sysato.Module.Wechat.GraphQL.DataLoaders;
 
 public class WxAppDataLoader : BatchDataLoader<long, WxApp>
 {
-    private readonly IWechatGplQueryProvider _repository;
+    private readonly IWechatGqlQueryProvider _repository;
 
     public WxAppDataLoader(
-        IWechatGplQueryProvider repository,
+        IWechatGqlQueryProvider repository,
         IBatchScheduler batchScheduler,
         DataLoaderOptions options)
         : base(batchScheduler, options)

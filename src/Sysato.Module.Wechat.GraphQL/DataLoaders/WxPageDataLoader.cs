@@ -5,10 +5,10 @@ namespace Sysato.Module.Wechat.GraphQL.DataLoaders;
 
 public class WxPageDataLoader : BatchDataLoader<long, WxPage>
 {
-    private readonly IWechatGplQueryProvider _repository;
+    private readonly IWechatGqlQueryProvider _repository;
 
     public WxPageDataLoader(
-        IWechatGplQueryProvider repository,
+        IWechatGqlQueryProvider repository,
         IBatchScheduler batchScheduler,
         DataLoaderOptions options)
         : base(batchScheduler, options)

@@ -5,10 +5,10 @@ namespace Sysato.Module.Wechat.GraphQL.DataLoaders;
 
 public class WxPageWidgetDataLoader : BatchDataLoader<long, WxPageWidget>
 {
-    private readonly IWechatGplQueryProvider _repository;
+    private readonly IWechatGqlQueryProvider _repository;
 
     public WxPageWidgetDataLoader(
-        IWechatGplQueryProvider repository,
+        IWechatGqlQueryProvider repository,
         IBatchScheduler batchScheduler,
         DataLoaderOptions options)
         : base(batchScheduler, options)

@@ -5,10 +5,10 @@ namespace Sysato.Module.Wechat.GraphQL.DataLoaders;
 
 public class WxWidgetByNameDataLoader : BatchDataLoader<string, WxWidget>
 {
-    private readonly IWechatGplQueryProvider _repository;
+    private readonly IWechatGqlQueryProvider _repository;
 
     public WxWidgetByNameDataLoader(
-        IWechatGplQueryProvider repository,
+        IWechatGqlQueryProvider repository,
         IBatchScheduler batchScheduler,
         DataLoaderOptions options)
         : base(batchScheduler, options)

@@ -10,13 +10,13 @@ namespace Sysato.Module.Wechat.GraphQL;
 /// <summary>
 /// Wechat模块使用的IGqlQueryProvider
 /// </summary>
-public class WechatGplQueryProvider: IWechatGplQueryProvider, IScopedDependency
+public class WechatGqlQueryProvider: IWechatGqlQueryProvider, IScopedDependency
 {
     private readonly IDbContextFactory<WechatAppDbContextReadonly> _dbContextFactory;
     private readonly WechatAppDbContextReadonly _dbContextReadonly;
     
     /// <inheritdoc />
-    public WechatGplQueryProvider(
+    public WechatGqlQueryProvider(
         IDbContextFactory<WechatAppDbContextReadonly> dbContextFactory,
         WechatAppDbContextReadonly dbContextReadonly
         )

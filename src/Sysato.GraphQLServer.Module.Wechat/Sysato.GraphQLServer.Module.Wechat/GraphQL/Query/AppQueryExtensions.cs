@@ -25,7 +25,7 @@ public class AppQueryExtensions
     public async Task<PageResult<WxApp>> WxAppFetch(
         [Parent]AppQuery appQuery,
         GqlDynamicFetchInput input,
-        [Service]IWechatGplQueryProvider query,
+        [Service]IWechatGqlQueryProvider query,
         [Service]GqlDynamicFetchFilter<WxApp> filter) =>
         await appQuery.QueryEntity(input, query, filter);
     
@@ -40,7 +40,7 @@ public class AppQueryExtensions
     public async Task<WxApp> WxAppGet(
         [Parent]AppQuery appQuery,
         long id,
-        [Service]IWechatGplQueryProvider query) =>
+        [Service]IWechatGqlQueryProvider query) =>
         await appQuery.QueryEntityById<WxApp>(id, query);
     
     /// <summary>
@@ -54,7 +54,7 @@ public class AppQueryExtensions
     public async Task<PageResult<WxPage>> WxPageFetch(
         [Parent]AppQuery appQuery,
         GqlDynamicFetchInput input,
-        [Service]IWechatGplQueryProvider query,
+        [Service]IWechatGqlQueryProvider query,
         [Service]GqlDynamicFetchFilter<WxPage> filter) =>
         await appQuery.QueryEntity(input, query, filter);
     
@@ -69,7 +69,7 @@ public class AppQueryExtensions
     public async Task<WxPage> WxPageGet(
         [Parent]AppQuery appQuery,
         long id,
-        [Service]IWechatGplQueryProvider query) =>
+        [Service]IWechatGqlQueryProvider query) =>
         await appQuery.QueryEntityById<WxPage>(id, query);
 
     /// <summary>
@@ -83,7 +83,7 @@ public class AppQueryExtensions
     public async Task<PageResult<WxPageWidget>> WxPageWidgetFetch(
         [Parent]AppQuery appQuery,
         GqlDynamicFetchInput input,
-        [Service]IWechatGplQueryProvider query,
+        [Service]IWechatGqlQueryProvider query,
         [Service]GqlDynamicFetchFilter<WxPageWidget> filter) =>
         await appQuery.QueryEntity(input, query, filter);
     
@@ -98,7 +98,7 @@ public class AppQueryExtensions
     public async Task<WxPageWidget> WxPageWidgetGet(
         [Parent]AppQuery appQuery,
         long id,
-        [Service]IWechatGplQueryProvider query) =>
+        [Service]IWechatGqlQueryProvider query) =>
         await appQuery.QueryEntityById<WxPageWidget>(id, query);
 
     /// <summary>
@@ -112,7 +112,7 @@ public class AppQueryExtensions
     public async Task<PageResult<WxWidget>> WxWidgetFetch(
         [Parent]AppQuery appQuery,
         GqlDynamicFetchInput input,
-        [Service]IWechatGplQueryProvider query,
+        [Service]IWechatGqlQueryProvider query,
         [Service]GqlDynamicFetchFilter<WxWidget> filter) =>
         await appQuery.QueryEntity(input, query, filter);
     
@@ -127,7 +127,7 @@ public class AppQueryExtensions
     public async Task<WxWidget> WxWidgetGet(
         [Parent]AppQuery appQuery,
         long id,
-        [Service]IWechatGplQueryProvider query) =>
+        [Service]IWechatGqlQueryProvider query) =>
         await appQuery.QueryEntityById<WxWidget>(id, query);
     
     

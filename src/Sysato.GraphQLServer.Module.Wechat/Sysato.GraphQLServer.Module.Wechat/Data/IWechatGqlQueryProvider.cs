@@ -5,6 +5,6 @@ namespace Sysato.Module.Wechat.GraphQL;
 /// <summary>
 /// Wechat模块的数据源
 /// </summary>
-public interface IWechatGplQueryProvider : IGqlQueryProvider
+public interface IWechatGqlQueryProvider : IGqlQueryProvider
 {
 }
