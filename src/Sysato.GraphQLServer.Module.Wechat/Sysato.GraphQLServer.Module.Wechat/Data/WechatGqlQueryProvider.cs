@@ -36,8 +36,7 @@ public class WechatGqlQueryProvider: IWechatGqlQueryProvider, IScopedDependency
         where TEntity : class
     {
         using var dbContext = _dbContextFactory.CreateDbContext();
-        var q = dbContext.Set<TEntity>().AsQueryable().AsNoTracking();
-        return fn(q);
+        return fn(dbContext.Set<TEntity>().AsQueryable().AsNoTracking());
     }
     
     
